@@ -9,8 +9,8 @@ namespace MGD3Config
     public class Main : Form
     {
         // Constants
-        private const String PATH_INIFILE = @".\Data\Mungyodance.ini";
-        private const String PATH_GAMEEXE = @".\Program\game.exe";
+        private const String PATH_INIFILE = @"./Data/Mungyodance.ini";
+        private const String PATH_GAMEEXE = @"./Program/game.exe";
         private const String REGKEY       = @"Software\Belneto\Mungyodance 3";
 
         // Private members
@@ -231,7 +231,7 @@ namespace MGD3Config
                 if (MessageBox.Show("Are you SURE you want to play FREE BIRD?", title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     return;
                 {
-                    System.IO.Directory.Delete(@".\Data\MachineProfile", true);
+                    System.IO.Directory.Delete(@"./Data/MachineProfile", true);
                     MessageBox.Show("RECORDS DELETED HAVE FUN", title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
