@@ -36,6 +36,7 @@ namespace MGD3Config.Tests
         {
             Environment.CurrentDirectory = startDirectory;
             Directory.Delete(folder, true);
+            Registry.CurrentUser.DeleteSubKeyTree(REGKEY, false);
         }
 
         private static Main Open()
