@@ -167,36 +167,18 @@ namespace MGD3Config.Tests
             form.Close();
         }
 
-        [Fact]
-        public void FullScreenSetsWindowed()
+        // Full screen, background videos and video renderer: each choice sets its key in the ini and the registry
+        [Theory]
+        [InlineData("Windowed", "rbFullscreen", "0", "0", "rbWindowed", "1", "1")]
+        [InlineData("BackgroundMode", "rbVideosOn", "2", "2", "rbVideosOff", "0", "0")]
+        [InlineData("VideoRenderers", "rbOGL", "opengl,d3d", "ogl", "rbD3D", "d3d,opengl", "d3d")]
+        public void OptionSetsIniAndRegistry(String key, String first, String firstIni, String firstReg, String second, String secondIni, String secondReg)
         {
             Main form = Open();
-            Find<RadioButton>(form, "rbFullscreen").Checked = true;
-            Assert.Equal(new String[] { "0", "0" }, new String[] { Ini("Windowed"), Reg("Windowed") });
-            Find<RadioButton>(form, "rbWindowed").Checked = true;
-            Assert.Equal(new String[] { "1", "1" }, new String[] { Ini("Windowed"), Reg("Windowed") });
-            form.Close();
-        }
-
-        [Fact]
-        public void BackgroundVideosSetBackgroundMode()
-        {
-            Main form = Open();
-            Find<RadioButton>(form, "rbVideosOn").Checked = true;
-            Assert.Equal(new String[] { "2", "2" }, new String[] { Ini("BackgroundMode"), Reg("BackgroundMode") });
-            Find<RadioButton>(form, "rbVideosOff").Checked = true;
-            Assert.Equal(new String[] { "0", "0" }, new String[] { Ini("BackgroundMode"), Reg("BackgroundMode") });
-            form.Close();
-        }
-
-        [Fact]
-        public void RendererSetsVideoRenderers()
-        {
-            Main form = Open();
-            Find<RadioButton>(form, "rbOGL").Checked = true;
-            Assert.Equal(new String[] { "opengl,d3d", "ogl" }, new String[] { Ini("VideoRenderers"), Reg("VideoRenderers") });
-            Find<RadioButton>(form, "rbD3D").Checked = true;
-            Assert.Equal(new String[] { "d3d,opengl", "d3d" }, new String[] { Ini("VideoRenderers"), Reg("VideoRenderers") });
+            Find<RadioButton>(form, first).Checked = true;
+            Assert.Equal(new String[] { firstIni, firstReg }, new String[] { Ini(key), Reg(key) });
+            Find<RadioButton>(form, second).Checked = true;
+            Assert.Equal(new String[] { secondIni, secondReg }, new String[] { Ini(key), Reg(key) });
             form.Close();
         }
 
