@@ -246,8 +246,8 @@ namespace MGD3Config
         {
             if (tbOffset.Text == String.Empty)
                 tbOffset.Text = "0";
-            double offset = Convert.ToDouble(tbOffset.Text) + 0.0025; // .0025 = arcade game setting
-            tbOffset.Text = offset.ToString();
+            double offset = Convert.ToDouble(tbOffset.Text, System.Globalization.CultureInfo.InvariantCulture) + 0.0025; // .0025 = arcade game setting
+            tbOffset.Text = offset.ToString(System.Globalization.CultureInfo.InvariantCulture);
             iniMGD3Config.IniWriteValue("Options", "GlobalOffsetSeconds", tbOffset.Text);
 
             // Update registry
@@ -258,8 +258,8 @@ namespace MGD3Config
         {
             if (tbOffset.Text == String.Empty)
                 tbOffset.Text = "0";
-            double offset = Convert.ToDouble(tbOffset.Text) - 0.0025; // .0025 = arcade game setting
-            tbOffset.Text = offset.ToString();
+            double offset = Convert.ToDouble(tbOffset.Text, System.Globalization.CultureInfo.InvariantCulture) - 0.0025; // .0025 = arcade game setting
+            tbOffset.Text = offset.ToString(System.Globalization.CultureInfo.InvariantCulture);
             iniMGD3Config.IniWriteValue("Options", "GlobalOffsetSeconds", tbOffset.Text);
 
             // Update registry

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -150,6 +151,9 @@ namespace MGD3Config.Tests
         [Fact]
         public void OffsetMovesByArcadeStep()
         {
+            // A comma-decimal locale still reads and writes the ini's dot-decimal offset
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             Main form = Open();
             TextBox offset = Find<TextBox>(form, "tbOffset");
             Find<Button>(form, "btnUpOffset").PerformClick();
@@ -164,6 +168,7 @@ namespace MGD3Config.Tests
             offset.Text = String.Empty;
             Find<Button>(form, "btnUpOffset").PerformClick();
             Assert.Equal("0.0025", Ini("GlobalOffsetSeconds"));
+            Thread.CurrentThread.CurrentCulture = culture;
             form.Close();
         }
 
