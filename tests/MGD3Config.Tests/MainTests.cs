@@ -13,7 +13,7 @@ using Xunit;
 
 namespace MGD3Config.Tests
 {
-    // One test a job of the launcher, through the real Main form in a temporary game folder
+    // The launcher's tasks, each run through the real Main form in a temporary game folder
     public class MainTests : IDisposable
     {
         private const String REGKEY = @"Software\Belneto\Mungyodance 3";
