@@ -1,5 +1,3 @@
-using System;
-
 namespace MGD3Config
 {
     // Tells the player which of the game's files are missing
